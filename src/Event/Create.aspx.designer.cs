@@ -1,0 +1,21 @@
+namespace EventPlannerForWebForm.Event
+{
+    public partial class Create
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm createForm;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListView C1ListView1;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewInputItem SubjectInput;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewInputItem LocationInput;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewInputItem StartInput;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewInputItem EndInput;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewInputItem DescriptionInput;
+
+        protected global::C1.Web.Wijmo.Controls.C1ListView.C1ListViewFlipSwitchItem AllDayInput;
+    }
+}
