@@ -48,7 +48,7 @@ namespace EventPlannerForWebForm.Models
         public static void Edit(EventObj eventObj)
         {
             // Marks every column modified, so SaveChanges writes all fields.
-            _eventDb.Entry(eventObj).State = System.Data.EntityState.Modified;
+            _eventDb.Entry(eventObj).State = System.Data.Entity.EntityState.Modified;
             _eventDb.SaveChanges();
         }
 
