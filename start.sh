@@ -11,5 +11,5 @@ nohup fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:9000
 sed "s|@ROOT@|$PWD/src|" nginx.conf > /tmp/eventplanner-nginx.conf
 nginx -c /tmp/eventplanner-nginx.conf -s quit 2>/dev/null && sleep 1 || true
 nginx -c /tmp/eventplanner-nginx.conf
-for i in $(seq 60); do curl -sfo /dev/null http://127.0.0.1:8080/Main.aspx && break; sleep 1; done
+for i in $(seq 60); do curl -sfo /dev/null http://127.0.0.1:8080/Event/Index.aspx && break; sleep 1; done
 echo "http://127.0.0.1:8080/"

@@ -79,8 +79,11 @@ namespace EventPlannerForWebForm.Tests
         public void EditChangesEveryFieldAndDeleteRemovesTheEvent()
         {
             var details = CreateEvent("Review " + Guid.NewGuid(), "05/06/2027 09:00:00", "on");
+            var edit = details.Replace("Details", "Edit");
+            Assert.ThrowsAny<Exception>(() => Post(edit, "Subject", "Unsaved", "Start", "no date"));
+            Assert.StartsWith("Review", Input(Get(details), "Subject"));
             var subject = "Edited " + Guid.NewGuid();
-            Post(details.Replace("Details", "Edit"), "Subject", subject, "Location", "Hall", "Start", "05/07/2027 08:00:00",
+            Post(edit, "Subject", subject, "Location", "Hall", "Start", "05/07/2027 08:00:00",
                 "End", "05/07/2027 18:00:00", "Description", "Moved & longer", "AllDay", "off");
             var html = Get(details);
             Assert.Equal(new[] { subject, "Hall", "05/07/2027 08:00:00", "05/07/2027 18:00:00", "Moved & longer" },

@@ -13,8 +13,8 @@ namespace EventPlannerForWebForm.Calendar
 
         }
         /// <summary>
-        /// Gives the EntityDataSource a fresh context from GetEventDb instead of the shared static
-        /// one, unwrapped to the ObjectContext it requires.
+        /// Gives the EntityDataSource a fresh context from GetEventDb, unwrapped to the ObjectContext
+        /// it requires.
         /// </summary>
         protected void EventPlannerEntityDataSource_ContextCreating(object sender, EntityDataSourceContextCreatingEventArgs e)
         {

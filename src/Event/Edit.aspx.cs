@@ -34,7 +34,7 @@ namespace EventPlannerForWebForm.Event
             {
                 id = int.Parse(Request["id"]);
 
-                // Reloads the tracked entity from the shared context and overwrites it with posted
+                // Reloads the tracked entity from the request's context and overwrites it with posted
                 // values.
                 detail = EventAction.GetEventDetail(id);
                 detail.Subject = SubjectInput.Text;

@@ -8,11 +8,14 @@ namespace EventPlannerForWebForm.Models
     public static class EventAction
     {
         /// <summary>
-        /// One context shared by all requests and threads for the life of the app domain.
+        /// One context for each request, kept in its items.
         /// </summary>
-        private static EventPlannerEntities _eventDb = new EventPlannerEntities();
+        private static EventPlannerEntities _eventDb
+        {
+            get { return (EventPlannerEntities)(HttpContext.Current.Items["EventDb"] ?? (HttpContext.Current.Items["EventDb"] = GetEventDb())); }
+        }
         /// <summary>
-        /// Returns a new context each call, separate from the shared one.
+        /// Returns a new context each call.
         /// </summary>
         internal static EventPlannerEntities GetEventDb()
         {
