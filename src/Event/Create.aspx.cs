@@ -15,7 +15,7 @@ namespace EventPlannerForWebForm.Event
         /// </summary>
         protected void Page_PreRenderComplete(object sender, EventArgs e)
         {
-            if (!IsPostBack == true)
+            if (!IsPostBack)
             {
                 EventObj eventObj = EventAction.Create();
                 SubjectInput.Text = eventObj.Subject;

@@ -12,7 +12,7 @@ namespace EventPlannerForWebForm.Event
         protected int id;
         protected void Page_PreRenderComplete(object sender, EventArgs e)
         {
-            if (!IsPostBack == true)
+            if (!IsPostBack)
             {
                 // int.Parse throws if the id query value is missing or not numeric.
                 id = int.Parse(Request["id"]);

@@ -15,7 +15,7 @@ namespace EventPlannerForWebForm.Event
         /// </summary>
         protected void Page_PreRenderComplete(object sender, EventArgs e)
         {
-            if (!IsPostBack == true)
+            if (!IsPostBack)
             {
                 // int.Parse throws if id is absent or not numeric.
                 id = int.Parse(Request["id"]);

@@ -14,7 +14,7 @@ namespace EventPlannerForWebForm.Event
         protected void Page_PreRenderComplete(object sender, EventArgs e)
         {
             // The first request fills the form; the postback writes the posted values back.
-            if (!IsPostBack == true)
+            if (!IsPostBack)
             {
                 id = int.Parse(Request["id"]);
                 detail = EventAction.GetEventDetail(id);
