@@ -18,8 +18,7 @@ namespace EventPlannerForWebForm.Calendar
         /// </summary>
         protected void EventPlannerEntityDataSource_ContextCreating(object sender, EntityDataSourceContextCreatingEventArgs e)
         {
-            Models.EventPlannerEntities objectContext = Models.EventAction.GetEventDb();
-            e.Context = ((IObjectContextAdapter)objectContext).ObjectContext;
+            e.Context = ((IObjectContextAdapter)Models.EventAction.GetEventDb()).ObjectContext;
         }
     }
 }
