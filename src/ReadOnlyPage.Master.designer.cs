@@ -8,7 +8,7 @@ namespace EventPlannerForWebForm
 
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 
-        protected global::System.Web.UI.WebControls.ContentPlaceHolder DataSourceCount;
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder DataSourceContent;
 
         protected global::C1.Web.Wijmo.Controls.C1AppView.C1AppViewPage C1AppViewPage1;
 
